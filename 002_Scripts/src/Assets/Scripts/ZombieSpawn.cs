@@ -1,0 +1,34 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ZombieSpawn : MonoBehaviour {
+
+	public Transform Zombie;
+	public GameObject SpawnPoint;
+	public float SpawnTime;
+	public float time;
+	public bool Spawn;
+	
+	public void Awake () {
+
+		time = SpawnTime;
+	}
+
+	public void Update () {
+
+		var i = true;
+
+		SpawnTime = Random.Range(5, 10);
+
+		if(  Spawn == i && time <= 0  ){
+
+    		Instantiate(Zombie, SpawnPoint.transform.position, Quaternion.identity);
+    		time = SpawnTime;
+    	} 
+
+    	time -= 1 * Time.deltaTime;
+		
+	}
+
+	
+}
