@@ -186,7 +186,7 @@ namespace UnityEngine
 	{
 		public static List<GameObject> scene = new List<GameObject>();
 		public static Dictionary<IEnumerator, float> routines = new Dictionary<IEnumerator, float>();
-		static HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
+		static HashSet<(Collider2D, Collider2D)> touching = new();
 
 		public static void Frame(float length)
 		{
@@ -220,17 +220,20 @@ namespace UnityEngine
 		{
 			List<Collider2D> all = scene.FindAll(g => g.activeSelf && !g.destroyed).ConvertAll(g => g.GetComponent<Collider2D>());
 			all.RemoveAll(c => c == null);
+			HashSet<(Collider2D, Collider2D)> now = new();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)
 				{
 					Collider2D a = all[i], b = all[j];
-					if (Vector2.Distance(a.transform.position, b.transform.position) >= a.radius + b.radius) touching.Remove((a, b));
-					else if (touching.Add((a, b)))
+					if (Vector2.Distance(a.transform.position, b.transform.position) >= a.radius + b.radius) continue;
+					now.Add((a, b));
+					if (!touching.Contains((a, b)))
 					{
 						Tell(a, b);
 						Tell(b, a);
 					}
 				}
+			touching = now;
 		}
 
 		static void Tell(Collider2D self, Collider2D other)
