@@ -55,8 +55,7 @@ public class PlayerScript : MonoBehaviour {
 		number.text = Health + "/100";
 		KillsUI.text = "Kills:" + Kills;
 
-		var i = Speed;
-		anim.SetFloat("Speed", i);
+		anim.SetFloat("Speed", Speed);
 
 		if(Speed >= 0.1f){ 
 			transform.eulerAngles = new Vector3(0, 0);

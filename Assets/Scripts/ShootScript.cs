@@ -12,9 +12,7 @@ public class ShootScript : MonoBehaviour {
 
 	public void ShootBuT ( bool ShootBut  ){
 
-		var i = true ;
-
-		if(  PauseJs.Puased == false &&  Eqipped == i  ){
+		if(  PauseJs.Puased == false &&  Eqipped == true  ){
 			Shoot = ShootBut;
 		}
 
@@ -23,9 +21,7 @@ public class ShootScript : MonoBehaviour {
 
 	public void Update(){
 
-		var i = true ;
-
-		if( Shoot == i  ){
+		if( Shoot == true  ){
 
 			Instantiate(Bullet, Spawn.position, Spawn.rotation);
 			Instantiate(MuzzleFlash, Spawn.position, Spawn.rotation);

@@ -43,8 +43,6 @@ public class ZombieScript : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 
-		var i = true; 
-
 		if( transform.position.x >= PlayerObject.transform.position.x  ){
 
 			ifRight = false;
@@ -58,7 +56,7 @@ public class ZombieScript : MonoBehaviour {
 
 		Dist = Vector2.Distance(PlayerObject.transform.position, transform.position);
 
-		if( ifRight == i && Dist > 1.3f  ){
+		if( ifRight == true && Dist > 1.3f  ){
 
 			transform.eulerAngles = new Vector3(0, 0);
 			transform.Translate(Vector2.right * Speed * Time.deltaTime);

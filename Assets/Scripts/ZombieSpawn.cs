@@ -16,17 +16,15 @@ public class ZombieSpawn : MonoBehaviour {
 
 	public void Update () {
 
-		var i = true;
-
 		SpawnTime = Random.Range(5, 10);
 
-		if(  Spawn == i && time <= 0  ){
+		if(  Spawn == true && time <= 0  ){
 
     		Instantiate(Zombie, SpawnPoint.transform.position, Quaternion.identity);
     		time = SpawnTime;
     	} 
 
-    	time -= 1 * Time.deltaTime;
+    	time -= Time.deltaTime;
 		
 	}
 
