@@ -72,7 +72,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; set; }
 		public Transform transform { get { return gameObject.transform; } }
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(string typeName) { return gameObject.components.Find(c => c.GetType().Name == typeName); }
 	}
 
 	public class MonoBehaviour : Component { }

@@ -39,7 +39,7 @@ public class PlayerScript : MonoBehaviour {
 		Kills = 0;
 		Health = 100;
 		IsDead = false;
-		anim = GetComponent( "Animator" ) as Animator;
+		anim = GetComponent<Animator>();
 		
 	}
 	

@@ -35,8 +35,8 @@ public class ZombieScript : MonoBehaviour {
 	public void Awake () {
 
 		PlayerObject = GameObject.Find("Player_Body");
-		playerScript = PlayerObject.GetComponent (typeof(PlayerScript)) as PlayerScript;
-		anim = GetComponent( "Animator" ) as Animator;
+		playerScript = PlayerObject.GetComponent<PlayerScript>();
+		anim = GetComponent<Animator>();
 
 	}
 
